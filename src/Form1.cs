@@ -261,8 +261,8 @@ namespace GalriLin
 
             ListViewHistFiles.ListViewItemSorter = lvwColumnSorter;
             // SortColumn uses the same index as ColumnClickEventArgs.Column, a position in the
-            // current column order. With the default layout, position 2 is the start time.
-            lvwColumnSorter.SortColumn = 2;
+            // current column order. With the default layout, position 1 is the start time.
+            lvwColumnSorter.SortColumn = 1;
             lvwColumnSorter.Order = SortOrder.Descending;
 
             try

@@ -49,7 +49,7 @@ namespace DigitalPersona.PrivacyManager
 
         internal static string AssemblyFolder
         {
-            get { return Path.GetDirectoryName(typeof(DPConfigIMClass).Assembly.Location); }
+            get { return Path.GetDirectoryName(new Uri(typeof(DPConfigIMClass).Assembly.CodeBase).LocalPath); }
         }
 
         public DPConfigIMClass()
