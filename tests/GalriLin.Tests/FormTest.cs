@@ -134,9 +134,15 @@ namespace GalriLin.Tests
             return Get<ListView>(form, "ListViewHistFiles");
         }
 
+        /// <summary>The listed files' names, in list order.</summary>
+        protected static string[] Names(Form1 form)
+        {
+            return List(form).Items.Cast<ListViewItem>().Select(i => Path.GetFileNameWithoutExtension((string)i.Tag.GetType().GetProperty("FullFileName").GetValue(i.Tag))).ToArray();
+        }
+
         protected static ListViewItem Item(Form1 form, string name)
         {
-            return List(form).Items.Cast<ListViewItem>().Single(i => Path.GetFileNameWithoutExtension((string)i.Tag.GetType().GetProperty("FullFileName").GetValue(i.Tag)) == name);
+            return List(form).Items[Array.IndexOf(Names(form), name)];
         }
 
         protected static void Select(Form1 form, ListViewItem item)
