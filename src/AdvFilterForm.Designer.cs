@@ -32,6 +32,7 @@ namespace GalriLin
             // dtpMin
             // 
             resources.ApplyResources(this.dtpMin, "dtpMin");
+            this.dtpMin.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpMin.Name = "dtpMin";
             // 
             // lblTo
@@ -42,6 +43,7 @@ namespace GalriLin
             // dtpMax
             // 
             resources.ApplyResources(this.dtpMax, "dtpMax");
+            this.dtpMax.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpMax.Name = "dtpMax";
             // 
             // lblHistoryPath
