@@ -125,16 +125,19 @@ namespace DigitalPersona.PrivacyManager
         /// </summary>
         private Tuple<Dictionary<string, string>, Dictionary<string, string>, string> ReadFile()
         {
+            const string sealedMark = "\n[sealed]\n";
+            const string transcriptMark = "\n[transcript]\n";
             string text = File.ReadAllText(FullFileName).Replace("\r\n", "\n");
-            int iSealed = text.IndexOf("\n[sealed]\n", StringComparison.Ordinal);
-            int iTranscript = text.IndexOf("\n[transcript]\n", StringComparison.Ordinal);
+            int iSealed = text.IndexOf(sealedMark, StringComparison.Ordinal);
+            int iTranscript = text.IndexOf(transcriptMark, StringComparison.Ordinal);
             if (iSealed < 0 || iTranscript < iSealed)
             {
                 throw new FormatException(FullFileName + " is not a history file.");
             }
+            int iSealedStart = iSealed + sealedMark.Length;
             return Tuple.Create(ReadValues(text.Substring(0, iSealed)),
-                ReadValues(text.Substring(iSealed + 10, iTranscript - iSealed - 10)),
-                text.Substring(iTranscript + 14));
+                ReadValues(text.Substring(iSealedStart, iTranscript - iSealedStart)),
+                text.Substring(iTranscript + transcriptMark.Length));
         }
 
         private static Dictionary<string, string> ReadValues(string lines)
