@@ -46,7 +46,7 @@ namespace GalriLin.Tests
             {
                 foreach (Form dlg in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!(dlg is Form1) && dlg.Visible && 0 == dlg.DialogResult)
+                    if (!(dlg is Form1) && dlg.Visible && DialogResult.None == dlg.DialogResult)
                     {
                         FieldInfo text = dlg.GetType().GetField("msgbox_text", Flags);
                         Seen.Add(dlg.GetType().Name + ": " + (text != null ? text.GetValue(dlg) : dlg.Text));
