@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace GalriLin
@@ -29,7 +30,7 @@ namespace GalriLin
         {
             get
             {
-                return keys.FindAll(key => clbColumns.GetItemChecked(keys.IndexOf(key))).ToArray();
+                return keys.Where((key, i) => clbColumns.GetItemChecked(i)).ToArray();
             }
         }
     }
