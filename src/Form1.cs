@@ -339,8 +339,7 @@ namespace GalriLin
         {
             reader.ReadHeader1();
             IDPHistoryHeader2 hdr2 = reader.GetHeader2();
-            string szInfo = string.Format(Resources.IDS_TIPFMT, hdr2.ScreenNameTheir, hdr2.Certificate.Email);
-            return szInfo;
+            return string.Format(Resources.IDS_TIPFMT, hdr2.ScreenNameTheir, hdr2.Certificate.Email);
         }
 
         private void ClearDetails()
@@ -1007,9 +1006,9 @@ namespace GalriLin
                             this.SetupListItem(listItem);
                         }
                     }
-                    catch (Exception ex3)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show(this, ex3.Message, Resources.IDS_GENERIC_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(this, ex.Message, Resources.IDS_GENERIC_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     ListViewHistFiles.EndUpdate();
                     Cursor.Current = Cursors.Default;
