@@ -444,13 +444,13 @@ namespace GalriLin
 
                 string szSenderEmail = SenderCert.Email.ToLower();
                 string szPartnerEmail = "********";
-                string szPartnerName = "********";
+                string szMyName = "********";
                 string szToolTip = Resources.IDS_AUTHREQUIRED;
                 if (IsItemRevealed(listItem))
                 {
                     IDPHistoryHeader2 hdr2 = reader.GetHeader2();
                     szPartnerEmail = hdr2.Certificate.Email.ToLower();
-                    szPartnerName = hdr2.ScreenNameMy;
+                    szMyName = hdr2.ScreenNameMy;
                     szToolTip = BuildToolTip(reader);
                 }
 
@@ -481,7 +481,7 @@ namespace GalriLin
                             listItem.SubItems.Add(EndDate.ToString()).Tag = EndDate;
                             break;
                         case "4":
-                            listItem.SubItems.Add(szPartnerName);
+                            listItem.SubItems.Add(szMyName);
                             break;
                         case "5":
                             listItem.SubItems.Add(szSenderEmail);
@@ -801,7 +801,7 @@ namespace GalriLin
             int iItem = cbAccounts.SelectedIndex;
             if (-1 == iItem)
             {
-                return; // Skip the fittering if we are clearing out the combo list
+                return; // Skip the filtering if we are clearing out the combo list
             }
             if (null == filter)
             {
@@ -1107,7 +1107,7 @@ namespace GalriLin
             {
                 config.Refresh();
 
-                StringCollection usedCertIDs = new StringCollection();
+                StringCollection usedEmails = new StringCollection();
                 ArrayList listItems = new ArrayList();
 
                 foreach (string PathName in Directory.GetFiles(HistoryPath, "*.dpchat"))
@@ -1118,9 +1118,9 @@ namespace GalriLin
                     // Every file's sender email is collected, including files the filter rejects.
                     // This keeps the account combo offering all accounts while one is selected.
                     string senderEmail = hdr1.Certificate.Email.ToLower();
-                    if (!usedCertIDs.Contains(senderEmail))
+                    if (!usedEmails.Contains(senderEmail))
                     {
-                        usedCertIDs.Add(senderEmail);
+                        usedEmails.Add(senderEmail);
                     }
 
                     if (null == filter || filter.Satisfies(hdr1))
@@ -1149,7 +1149,7 @@ namespace GalriLin
                 }
 
                 ArrayList result = new ArrayList();
-                result.Add(usedCertIDs);
+                result.Add(usedEmails);
                 result.Add(listItems);
 
                 e.Result = result;
@@ -1172,7 +1172,7 @@ namespace GalriLin
             try
             {
                 ArrayList result = (ArrayList)e.Result;
-                StringCollection usedCertIDs = (StringCollection)result[0];
+                StringCollection usedEmails = (StringCollection)result[0];
                 ArrayList listItems = (ArrayList)result[1];
                 // Rebuilt from scratch on every collection, so names from files no longer listed
                 // drop out.
@@ -1189,20 +1189,20 @@ namespace GalriLin
 
                 // The current selection is remembered by its text. Entry 0 is kept and the
                 // remaining entries are rebuilt in sorted order.
-                string filter = (string)cbAccounts.SelectedItem;
+                string selectedAccount = (string)cbAccounts.SelectedItem;
                 while (cbAccounts.Items.Count > 1)
                 {
                     cbAccounts.Items.RemoveAt(1);
                 }
 
-                ArrayList certIDArray = ArrayList.Adapter(usedCertIDs);
-                certIDArray.Sort();
-                for (int i = 0; i < certIDArray.Count; i++)
+                ArrayList emailArray = ArrayList.Adapter(usedEmails);
+                emailArray.Sort();
+                for (int i = 0; i < emailArray.Count; i++)
                 {
-                    cbAccounts.Items.Add(certIDArray[i]);
+                    cbAccounts.Items.Add(emailArray[i]);
                 }
 
-                cbAccounts.SelectedItem = filter;
+                cbAccounts.SelectedItem = selectedAccount;
             }
             catch (Exception exp)
             {
