@@ -329,7 +329,7 @@ namespace GalriLin
         /// Removes everything from '&lt;' to the next '&gt;'. Entities are left as they are, and a
         /// '&lt;' with no closing '&gt;' is kept.
         /// </summary>
-        private string StripTags(string HTML)
+        internal static string StripTags(string HTML)
         {
             Regex objRegExp = new Regex("<[^>]*>");
             return objRegExp.Replace(HTML, "");

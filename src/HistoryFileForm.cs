@@ -1,17 +1,16 @@
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace GalriLin
 {
     /// <summary>
-    /// Shows a transcript as plain text: every tag, from '&lt;' to the next '&gt;', is removed.
+    /// Shows a transcript as plain text, its tags removed as the search removes them.
     /// </summary>
     public partial class HistoryFileForm : Form
     {
         public HistoryFileForm(string transcript)
         {
             InitializeComponent();
-            tbTranscript.Lines = Regex.Replace(transcript, "<[^>]*>", "").Split(new string[] { "\r\n", "\n" }, System.StringSplitOptions.None);
+            tbTranscript.Lines = Form1.StripTags(transcript).Split(new string[] { "\r\n", "\n" }, System.StringSplitOptions.None);
         }
     }
 }
